@@ -18,8 +18,8 @@ namespace WindowsApplication1
         private void Principal_Load(object sender, EventArgs e)
         {
             radioNIF_Nombre.Checked = true;
-            labelTalravio.Left = Conversions.ToInt32((DisplayRectangle.Width - labelTalravio.Width) / 2d);
-            botonAceptar.Left = Conversions.ToInt32((DisplayRectangle.Width - botonAceptar.Width) / 2d);
+            labelTalravio.Left = Conversions.ToInteger((DisplayRectangle.Width - labelTalravio.Width) / 2d);
+            botonAceptar.Left = Conversions.ToInteger((DisplayRectangle.Width - botonAceptar.Width) / 2d);
         }
 
         private void botonBuscarPdf_Click(object sender, EventArgs e)
