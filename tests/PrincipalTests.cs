@@ -176,8 +176,9 @@ namespace WindowsApplication1
             for (int i = 1; i < reader.XrefSize; i++)
                 if (reader.GetPdfObject(i) is PrStream flujo)
                     texto.Append(Encoding.ASCII.GetString(PdfReader.GetStreamBytes(flujo)));
+            var salida = (reader.NumberOfPages, reader.GetPageSizeWithRotation(1), texto.ToString());
             reader.Close();
-            return (reader.NumberOfPages, reader.GetPageSizeWithRotation(1), texto.ToString());
+            return salida;
         }
     }
 }
