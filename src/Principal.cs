@@ -343,7 +343,9 @@ namespace WindowsApplication1
         {
             foreach (string token in tokens)
             {
-                if (recent[_numberOfCharsToKeep - 3] == token[0] && recent[_numberOfCharsToKeep - 2] == token[1] && (recent[_numberOfCharsToKeep - 1] == ' ' || recent[_numberOfCharsToKeep - 1] == '\r' || recent[_numberOfCharsToKeep - 1] == '\n') && (recent[_numberOfCharsToKeep - 4] == ' ' || recent[_numberOfCharsToKeep - 4] == '\r' || recent[_numberOfCharsToKeep - 4] == '\n'))
+                // el token (de uno o dos caracteres) va entre blancos justo antes del último carácter
+                int ini = _numberOfCharsToKeep - 1 - token.Length;
+                if (new string(recent, ini, token.Length) == token && (recent[_numberOfCharsToKeep - 1] == ' ' || recent[_numberOfCharsToKeep - 1] == '\r' || recent[_numberOfCharsToKeep - 1] == '\n') && (recent[ini - 1] == ' ' || recent[ini - 1] == '\r' || recent[ini - 1] == '\n'))
                 {
                     return true;
                 }

@@ -134,8 +134,8 @@ namespace WindowsApplication1
             return vistos;
         }
 
-        // cada página como la lee el programa: el N.I.F. y el nombre, y en otra línea el N.I.F. del pagador;
-        // (null, null) es una página en blanco
+        // cada página como la lee el programa: el N.I.F. y el nombre, y en otra línea (con el operador ')
+        // el N.I.F. del pagador; (texto, null) pone ese texto en la primera línea; (null, null) es una página en blanco
         private string Pdf(Rectangle tamaño, params (string nif, string nombre)[] paginas)
         {
             var memoria = new MemoryStream();
@@ -152,9 +152,9 @@ namespace WindowsApplication1
                 cb.BeginText();
                 cb.SetFontAndSize(fuente, 10);
                 cb.MoveText(40, 300);
-                cb.ShowText("N.I.F. " + nif + " Apellidos y Nombre " + nombre);
+                cb.ShowText(nombre == null ? nif : "N.I.F. " + nif + " Apellidos y Nombre " + nombre);
                 cb.MoveText(0, -20);
-                cb.ShowText("N.I.F. B98765432 Pagador");
+                cb.NewlineShowText("N.I.F. B98765432 Pagador");
                 cb.EndText();
             }
             doc.Close();
