@@ -107,8 +107,12 @@ namespace WindowsApplication1
                     continue;
                 posIni = checked(text.IndexOf("*N.I.F. ") + Strings.Len("*N.I.F. "));
                 posFin = text.IndexOf("*N.I.F. ", posIni);
+                if (posFin < 0)
+                    continue;
                 text = text.Substring(posIni, posFin - posIni)
                             .Replace("Apellidos y Nombre", "*");
+                if (text.IndexOf("*") < 0)
+                    continue;
                 Documento1 = text.Substring(0, text.IndexOf("*")).Trim();
                 Documento2 = Strings.Trim(text.Substring(text.IndexOf("*") + 1));
                 if (radioNIF_Nombre.Checked)

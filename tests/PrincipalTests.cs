@@ -42,7 +42,9 @@ namespace WindowsApplication1
         [InlineData("radioWeb", "12345678A_PEREZ JUAN.pdf", "1/12345678A_PEREZ JUAN.pdf", "00001234L_GOMEZ ANA.pdf")]
         public void AceptarEscribeUnPdfPorPaginaConNombreSegunElModo(string modo, params string[] esperados)
         {
-            var pdf = Pdf(PageSize.A4, ("12345678-A", "PEREZ JUAN"), (null, null), ("X1234-L", "GOMEZ ANA"), ("12345678-A", "PEREZ JUAN"));
+            // con una hoja de resumen sin N.I.F. y otra sin "Apellidos y Nombre", que no dan archivo
+            var pdf = Pdf(PageSize.A4, ("12345678-A", "PEREZ JUAN"), (null, null), ("Resumen", null),
+                ("N.I.F. 12345678-A PEREZ JUAN", null), ("X1234-L", "GOMEZ ANA"), ("12345678-A", "PEREZ JUAN"));
             var form = Abrir(pdf, destino);
             ((RadioButton)form.Controls[modo]).Checked = true;
 
