@@ -75,6 +75,7 @@ namespace WindowsApplication1
             int numPaginas = pdfOrigen.NumberOfPages;
             if (numPaginas == 0)
             {
+                pdfOrigen.Close();
                 MessageBox.Show("El Pdf no tiene páginas", "Pdf", MessageBoxButtons.OK);
                 return;
             }
@@ -193,6 +194,7 @@ namespace WindowsApplication1
             }
 
             reader.Close();
+            pdfOrigen.Close();
             barraProgreso.Visible = false;
             labelContador.Visible = false;
             Cursor = Cursors.Default;
