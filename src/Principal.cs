@@ -175,9 +175,17 @@ namespace WindowsApplication1
                     doc.SetPageSize(pdfOrigen.GetPageSizeWithRotation(i));
                     doc.NewPage();
                     var page = pdfw.GetImportedPage(pdfOrigen, i);
-                    if (pdfOrigen.GetPageRotation(i) == 90 | pdfOrigen.GetPageRotation(i) == 270)
+                    if (pdfOrigen.GetPageRotation(i) == 90)
                     {
                         cont2.AddTemplate(page, 0f, -1f, 1f, 0f, 0f, pdfOrigen.GetPageSizeWithRotation(i).Height);
+                    }
+                    else if (pdfOrigen.GetPageRotation(i) == 270)
+                    {
+                        cont2.AddTemplate(page, 0f, 1f, -1f, 0f, pdfOrigen.GetPageSizeWithRotation(i).Width, 0f);
+                    }
+                    else if (pdfOrigen.GetPageRotation(i) == 180)
+                    {
+                        cont2.AddTemplate(page, -1f, 0f, 0f, -1f, pdfOrigen.GetPageSizeWithRotation(i).Width, pdfOrigen.GetPageSizeWithRotation(i).Height);
                     }
                     else
                     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -54,7 +55,7 @@ namespace WindowsApplication1
                 .Select(a => a.Substring(destino.Length + 1)).OrderBy(a => a));
             foreach (var archivo in esperados)
             {
-                var (paginas, _, texto) = Leer(Path.Combine(destino, archivo));
+                var (paginas, texto) = Leer(Path.Combine(destino, archivo));
                 Assert.Equal(1, paginas);
                 Assert.Contains("Apellidos y Nombre " + (archivo.Contains("PEREZ") ? "PEREZ JUAN" : "GOMEZ ANA"), texto);
             }
@@ -90,16 +91,19 @@ namespace WindowsApplication1
             Assert.True(File.Exists(Path.Combine(destino, "12345678-A_PEREZ JUAN.pdf")));
         }
 
-        [Fact]
-        public void UnaPaginaGiradaSaleConSuTamañoGirado()
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        [InlineData(3)]
+        public void UnaPaginaGiradaSeVeComoEnElOrigen(int giros)
         {
-            var pdf = Pdf(PageSize.A4.Rotate(), ("12345678-A", "PEREZ JUAN"));
+            var tamaño = PageSize.A4;
+            for (int i = 0; i < giros; i++)
+                tamaño = tamaño.Rotate();
+            var pdf = Pdf(tamaño, ("12345678-A", "PEREZ JUAN"));
 
             Aceptar(Abrir(pdf, destino), "OK");
-            var (_, tamaño, texto) = Leer(Path.Combine(destino, "12345678-A_PEREZ JUAN.pdf"));
-            Assert.Equal(842f, tamaño.Width);
-            Assert.Equal(595f, tamaño.Height);
-            Assert.Contains("Apellidos y Nombre PEREZ JUAN", texto);
+            Assert.Equal(Pintar(pdf), Pintar(Path.Combine(destino, "12345678-A_PEREZ JUAN.pdf")));
         }
 
         private static Principal Abrir(string pdf, string destino)
@@ -170,15 +174,23 @@ namespace WindowsApplication1
             return archivo;
         }
 
-        // páginas, tamaño de la primera y todos sus flujos descomprimidos
-        private static (int, Rectangle, string) Leer(string archivo)
+        // la primera página en gris, con pdftoppm (poppler-utils)
+        private static byte[] Pintar(string archivo)
+        {
+            var salida = Path.Combine(Path.GetDirectoryName(archivo), Guid.NewGuid().ToString());
+            Process.Start(new ProcessStartInfo("pdftoppm", $"-r 20 -gray -singlefile \"{archivo}\" \"{salida}\"") { UseShellExecute = false }).WaitForExit();
+            return File.ReadAllBytes(salida + ".pgm");
+        }
+
+        // páginas y todos sus flujos descomprimidos
+        private static (int, string) Leer(string archivo)
         {
             var reader = new PdfReader(archivo);
             var texto = new StringBuilder();
             for (int i = 1; i < reader.XrefSize; i++)
                 if (reader.GetPdfObject(i) is PrStream flujo)
                     texto.Append(Encoding.ASCII.GetString(PdfReader.GetStreamBytes(flujo)));
-            var salida = (reader.NumberOfPages, reader.GetPageSizeWithRotation(1), texto.ToString());
+            var salida = (reader.NumberOfPages, texto.ToString());
             reader.Close();
             return salida;
         }
