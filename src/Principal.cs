@@ -101,12 +101,12 @@ namespace WindowsApplication1
             labelContador.Visible = true;
             labelContador.Refresh();
             // PASAR LAS PÁGINAS UNA A UNA
-            for (int i = 1, loopTo = numPaginas; i <= loopTo; i++)
+            for (int i = 1; i <= numPaginas; i++)
             {
                 text = ExtractText(i);
                 if (Operators.CompareString(Strings.Trim(text), "", false) == 0)
                     continue;
-                posIni = checked(text.IndexOf("*N.I.F. ") + Strings.Len("*N.I.F. "));
+                posIni = text.IndexOf("*N.I.F. ") + Strings.Len("*N.I.F. ");
                 posFin = text.IndexOf("*N.I.F. ", posIni);
                 if (posFin < 0)
                     continue;
@@ -251,13 +251,9 @@ namespace WindowsApplication1
                 int bracketDepth = 0;
 
                 char[] previousCharacters = new char[_numberOfCharsToKeep - 1 + 1];
-                int p = 0;
-                int loopTo = _numberOfCharsToKeep - 1;
-                for (p = 0; p <= loopTo; p++)
+                for (int p = 0; p < _numberOfCharsToKeep; p++)
                     previousCharacters[p] = ' ';
-                int i;
-                var loopTo1 = unchecked(input.Length - 1);
-                for (i = 0; i <= loopTo1; i++)
+                for (int i = 0; i < input.Length; i++)
                 {
                     char c = Strings.ChrW(input[i]);
                     if (input[i] == '\x0D5')
@@ -316,9 +312,7 @@ namespace WindowsApplication1
 
                     // Store the recent characters for 
                     // when we have to go back for a checking
-                    int k;
-                    var loopTo2 = _numberOfCharsToKeep - 2;
-                    for (k = 0; k <= loopTo2; k++)
+                    for (int k = 0; k < _numberOfCharsToKeep - 1; k++)
                         previousCharacters[k] = previousCharacters[k + 1];
                     previousCharacters[_numberOfCharsToKeep - 1] = c;
 
@@ -343,7 +337,7 @@ namespace WindowsApplication1
 
         private string CleanupContent(string text)
         {
-            for (int i = 0, loopTo = unchecked(patterns.Length - 1); i <= loopTo; i++)
+            for (int i = 0; i < patterns.Length; i++)
             {
                 string regexpattern = patterns[i];
                 var regex = new System.Text.RegularExpressions.Regex(regexpattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
