@@ -223,7 +223,7 @@ namespace WindowsApplication1
             {
                 texto = ExtractTextFromPDFBytes(reader.GetPageContent(pageNumber)) + " ";
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 texto = "";
             }
@@ -250,14 +250,14 @@ namespace WindowsApplication1
                 // () Bracket nesting level. Text appears inside ()
                 int bracketDepth = 0;
 
-                char[] previousCharacters = new char[_numberOfCharsToKeep - 1 + 1];
+                char[] previousCharacters = new char[_numberOfCharsToKeep];
                 for (int p = 0; p < _numberOfCharsToKeep; p++)
                     previousCharacters[p] = ' ';
                 for (int i = 0; i < input.Length; i++)
                 {
                     char c = Strings.ChrW(input[i]);
                     if (input[i] == '\x0D5')
-                        c = ("'").ToCharArray()[0];
+                        c = '\'';
                     if (inTextObject)
                     {
                         // Position the text
@@ -325,7 +325,7 @@ namespace WindowsApplication1
 
                 return CleanupContent(resultString);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
             }
@@ -339,8 +339,7 @@ namespace WindowsApplication1
         {
             for (int i = 0; i < patterns.Length; i++)
             {
-                string regexpattern = patterns[i];
-                var regex = new System.Text.RegularExpressions.Regex(regexpattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                var regex = new System.Text.RegularExpressions.Regex(patterns[i], System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 text = regex.Replace(text, replacements[i]);
             }
 
