@@ -84,8 +84,8 @@ namespace WindowsApplication1
             int posIni;
             int posFin;
             string Documento = "";
-            string Documento1;
-            string Documento2;
+            string NIF;
+            string Nombre;
 
             // INSERTAR LA PROGRESSBAR
             labelContador.Text = "Preparando el documento de origen";
@@ -114,32 +114,32 @@ namespace WindowsApplication1
                             .Replace("Apellidos y Nombre", "*");
                 if (text.IndexOf("*") < 0)
                     continue;
-                Documento1 = text.Substring(0, text.IndexOf("*")).Trim();
-                Documento2 = Strings.Trim(text.Substring(text.IndexOf("*") + 1));
+                NIF = text.Substring(0, text.IndexOf("*")).Trim();
+                Nombre = Strings.Trim(text.Substring(text.IndexOf("*") + 1));
                 if (radioNIF_Nombre.Checked)
                 {
-                    Documento = Documento1 + "_" + Documento2;
+                    Documento = NIF + "_" + Nombre;
                 }
 
                 if (radioNombre_NIF.Checked)
                 {
-                    Documento = Documento2 + "_" + Documento1;
+                    Documento = Nombre + "_" + NIF;
                 }
 
                 if (radioWeb.Checked)
                 {
-                    Documento1 = Documento1.Replace("-", "");
-                    if (!Information.IsNumeric(Documento1.Substring(0, 1)))
+                    NIF = NIF.Replace("-", "");
+                    if (!Information.IsNumeric(NIF.Substring(0, 1)))
                     {
-                        Documento1 = "0" + Documento1.Substring(1);
+                        NIF = "0" + NIF.Substring(1);
                     }
 
-                    while (Documento1.Length < 9)
+                    while (NIF.Length < 9)
                     {
-                        Documento1 = "0" + Documento1;
+                        NIF = "0" + NIF;
                     }
 
-                    Documento = Documento1 + "_" + Documento2;
+                    Documento = NIF + "_" + Nombre;
                 }
 
                 int cont = 0;
@@ -171,25 +171,25 @@ namespace WindowsApplication1
                     var doc = new Document(pdfOrigen.GetPageSizeWithRotation(i));
                     var pdfw = PdfWriter.GetInstance(doc, new FileStream(fiPdf.FullName, FileMode.Create));
                     doc.Open();
-                    var cont2 = pdfw.DirectContent;
+                    var contenido = pdfw.DirectContent;
                     doc.SetPageSize(pdfOrigen.GetPageSizeWithRotation(i));
                     doc.NewPage();
                     var page = pdfw.GetImportedPage(pdfOrigen, i);
                     if (pdfOrigen.GetPageRotation(i) == 90)
                     {
-                        cont2.AddTemplate(page, 0f, -1f, 1f, 0f, 0f, pdfOrigen.GetPageSizeWithRotation(i).Height);
+                        contenido.AddTemplate(page, 0f, -1f, 1f, 0f, 0f, pdfOrigen.GetPageSizeWithRotation(i).Height);
                     }
                     else if (pdfOrigen.GetPageRotation(i) == 270)
                     {
-                        cont2.AddTemplate(page, 0f, 1f, -1f, 0f, pdfOrigen.GetPageSizeWithRotation(i).Width, 0f);
+                        contenido.AddTemplate(page, 0f, 1f, -1f, 0f, pdfOrigen.GetPageSizeWithRotation(i).Width, 0f);
                     }
                     else if (pdfOrigen.GetPageRotation(i) == 180)
                     {
-                        cont2.AddTemplate(page, -1f, 0f, 0f, -1f, pdfOrigen.GetPageSizeWithRotation(i).Width, pdfOrigen.GetPageSizeWithRotation(i).Height);
+                        contenido.AddTemplate(page, -1f, 0f, 0f, -1f, pdfOrigen.GetPageSizeWithRotation(i).Width, pdfOrigen.GetPageSizeWithRotation(i).Height);
                     }
                     else
                     {
-                        cont2.AddTemplate(page, 1f, 0f, 0f, 1f, 0f, 0f);
+                        contenido.AddTemplate(page, 1f, 0f, 0f, 1f, 0f, 0f);
                     }
                     doc.Close();
                 }
